@@ -25,7 +25,7 @@ namespace LicenseServiceWrapper
     public class LicenseServerWrapperClass : LicenseServiceWrapper.LicenseServerWrapper_Interface
     {
         private BasicHttpBinding binding = new BasicHttpBinding();
-        private EndpointAddress endpoint = new EndpointAddress("http://licenseserver.example/LicenseService2/ManageLicense.svc");
+        private EndpointAddress endpoint = new EndpointAddress(Properties.Settings.Default.LicenseServiceURL);
 
         
         public LicenseServerWrapperClass()

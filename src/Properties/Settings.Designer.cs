@@ -10,5 +10,14 @@ namespace LicenseServiceWrapper.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://licenseserver.example/LicenseService2/ManageLicense.svc")]
+        public string LicenseServiceURL {
+            get {
+                return ((string)(this["LicenseServiceURL"]));
+            }
+        }
     }
 }
