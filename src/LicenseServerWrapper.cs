@@ -83,7 +83,7 @@ namespace LicenseServiceWrapper
             {
                 LicenseService2.LicenseServiceClient ws = new LicenseService2.LicenseServiceClient(binding, endpoint);
 
-                LicenseCode = ws.CreateDemoLicense(ResellerID, (int)Product, RegisteredCompany, ContactPerson, ContactPersonEmail, Country);
+                LicenseCode = ws.CreateDemoLicense(ResellerID, Product, RegisteredCompany, ContactPerson, ContactPersonEmail, Country);
 
                 return "OK";
             }
