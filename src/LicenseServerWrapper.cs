@@ -100,9 +100,7 @@ namespace LicenseServiceWrapper
             {
                 LicenseService2.LicenseServiceClient ws = new LicenseService2.LicenseServiceClient(binding, endpoint);
 
-                string retval = ws.RegisterLicense(LicenseNumber, RegisteredCompany, ContactPerson, ContactPersonEmail, Country, User);
-
-                return retval;
+                return ws.RegisterLicense(LicenseNumber, RegisteredCompany, ContactPerson, ContactPersonEmail, Country, User);
             }
             catch (TimeoutException)
             {
