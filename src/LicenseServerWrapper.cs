@@ -139,11 +139,11 @@ namespace LicenseServiceWrapper
             }
             catch (TimeoutException)
             {
-                return string.Format("Timeout");
+                return "Timeout";
             }
             catch (CommunicationException)
             {
-                return string.Format("CommunicationError");
+                return "CommunicationError";
             }
             catch (Exception e)
             {
